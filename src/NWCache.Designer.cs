@@ -1,0 +1,347 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using Microsoft.Synchronization;
+using Microsoft.Synchronization.Data;
+using Microsoft.Synchronization.Data.Server;
+using Microsoft.Synchronization.Data.SqlServerCe;
+namespace LokalerCache {
+    public class NWCacheClientSyncProvider : SqlCeClientSyncProvider {
+        public NWCacheClientSyncProvider() {
+            this.ConnectionString = global::LokalerCache.Properties.Settings.Default.ClientNorthwindConnectionString;
+        }
+        public NWCacheClientSyncProvider(string connectionString) {
+            this.ConnectionString = connectionString;
+        }
+    }
+    public class NWCacheSyncAgent : SyncAgent {
+        private SyncGroup _globalSyncGroup;
+        private CategoriesSyncTable _categoriesSyncTable;
+        private CustomersSyncTable _customersSyncTable;
+        private Order_DetailsSyncTable _order_DetailsSyncTable;
+        private OrdersSyncTable _ordersSyncTable;
+        private ProductsSyncTable _productsSyncTable;
+        public NWCacheSyncAgent() {
+            this.InitializeSyncProviders();
+            this.InitializeSyncTables();
+        }
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public CategoriesSyncTable Categories {
+            get {
+                return this._categoriesSyncTable;
+            }
+            set {
+                base.Configuration.SyncTables.Remove(this._categoriesSyncTable);
+                this._categoriesSyncTable = value;
+                base.Configuration.SyncTables.Add(this._categoriesSyncTable);
+            }
+        }
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public CustomersSyncTable Customers {
+            get {
+                return this._customersSyncTable;
+            }
+            set {
+                base.Configuration.SyncTables.Remove(this._customersSyncTable);
+                this._customersSyncTable = value;
+                base.Configuration.SyncTables.Add(this._customersSyncTable);
+            }
+        }
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public Order_DetailsSyncTable Order_Details {
+            get {
+                return this._order_DetailsSyncTable;
+            }
+            set {
+                base.Configuration.SyncTables.Remove(this._order_DetailsSyncTable);
+                this._order_DetailsSyncTable = value;
+                base.Configuration.SyncTables.Add(this._order_DetailsSyncTable);
+            }
+        }
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public OrdersSyncTable Orders {
+            get {
+                return this._ordersSyncTable;
+            }
+            set {
+                base.Configuration.SyncTables.Remove(this._ordersSyncTable);
+                this._ordersSyncTable = value;
+                base.Configuration.SyncTables.Add(this._ordersSyncTable);
+            }
+        }
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public ProductsSyncTable Products {
+            get {
+                return this._productsSyncTable;
+            }
+            set {
+                base.Configuration.SyncTables.Remove(this._productsSyncTable);
+                this._productsSyncTable = value;
+                base.Configuration.SyncTables.Add(this._productsSyncTable);
+            }
+        }
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private void InitializeSyncProviders() {
+            base.RemoteProvider = new NWCacheServerSyncProvider();
+            base.LocalProvider = new NWCacheClientSyncProvider();
+        }
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private void InitializeSyncTables() {
+            this._globalSyncGroup = new SyncGroup("NWCacheGlobalSyncGroup");
+            this._categoriesSyncTable = new CategoriesSyncTable();
+            this._categoriesSyncTable.SyncGroup = this._globalSyncGroup;
+            base.Configuration.SyncTables.Add(this._categoriesSyncTable);
+            this._customersSyncTable = new CustomersSyncTable();
+            this._customersSyncTable.SyncGroup = this._globalSyncGroup;
+            base.Configuration.SyncTables.Add(this._customersSyncTable);
+            this._order_DetailsSyncTable = new Order_DetailsSyncTable();
+            this._order_DetailsSyncTable.SyncGroup = this._globalSyncGroup;
+            base.Configuration.SyncTables.Add(this._order_DetailsSyncTable);
+            this._ordersSyncTable = new OrdersSyncTable();
+            this._ordersSyncTable.SyncGroup = this._globalSyncGroup;
+            base.Configuration.SyncTables.Add(this._ordersSyncTable);
+            this._productsSyncTable = new ProductsSyncTable();
+            this._productsSyncTable.SyncGroup = this._globalSyncGroup;
+            base.Configuration.SyncTables.Add(this._productsSyncTable);
+        }
+        public class CategoriesSyncTable : SyncTable {
+            public CategoriesSyncTable() {
+                this.InitializeTableOptions();
+            }
+            [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            private void InitializeTableOptions() {
+                this.TableName = "Categories";
+                this.CreationOption = TableCreationOption.UploadExistingOrCreateNewTable;
+            }
+        }
+        public class CustomersSyncTable : SyncTable {
+            public CustomersSyncTable() {
+                this.InitializeTableOptions();
+            }
+            [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            private void InitializeTableOptions() {
+                this.TableName = "Customers";
+                this.CreationOption = TableCreationOption.UploadExistingOrCreateNewTable;
+            }
+        }
+        public class Order_DetailsSyncTable : SyncTable {
+            public Order_DetailsSyncTable() {
+                this.InitializeTableOptions();
+            }
+            [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            private void InitializeTableOptions() {
+                this.TableName = "Order Details";
+                this.CreationOption = TableCreationOption.UploadExistingOrCreateNewTable;
+            }
+        }
+        public class OrdersSyncTable : SyncTable {
+            public OrdersSyncTable() {
+                this.InitializeTableOptions();
+            }
+            [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            private void InitializeTableOptions() {
+                this.TableName = "Orders";
+                this.CreationOption = TableCreationOption.UploadExistingOrCreateNewTable;
+            }
+        }
+        public class ProductsSyncTable : SyncTable {
+            public ProductsSyncTable() {
+                this.InitializeTableOptions();
+            }
+            [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            private void InitializeTableOptions() {
+                this.TableName = "Products";
+                this.CreationOption = TableCreationOption.UploadExistingOrCreateNewTable;
+            }
+        }
+    }
+    public class CategoriesSyncAdapter : SyncAdapter {
+        public CategoriesSyncAdapter() {
+            this.InitializeCommands();
+            this.InitializeAdapterProperties();
+        }
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private void InitializeCommands() {
+            this.InsertCommand = new SqlCommand();
+            this.InsertCommand.CommandText = @" SET IDENTITY_INSERT dbo.Categories ON INSERT INTO dbo.Categories ([CategoryID], [CategoryName], [Description], [Picture], [LastEditDate], [CreationDate]) VALUES (@CategoryID, @CategoryName, @Description, @Picture, @LastEditDate, @CreationDate) SET @sync_row_count = @@rowcount SET IDENTITY_INSERT dbo.Categories OFF ";
+            this.InsertCommand.CommandType = System.Data.CommandType.Text;
+            this.InsertCommand.Parameters.Add(new SqlParameter("@CategoryID", System.Data.SqlDbType.Int));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@CategoryName", System.Data.SqlDbType.NVarChar));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@Description", System.Data.SqlDbType.NText));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@Picture", System.Data.SqlDbType.Image));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@LastEditDate", System.Data.SqlDbType.DateTime));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@CreationDate", System.Data.SqlDbType.DateTime));
+            SqlParameter InsertCommandParameter1 = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
+            InsertCommandParameter1.Direction = System.Data.ParameterDirection.Output;
+            this.InsertCommand.Parameters.Add(InsertCommandParameter1);
+            this.DeleteCommand = new SqlCommand();
+            this.DeleteCommand.CommandText = "DELETE FROM dbo.Categories WHERE ([CategoryID] = @CategoryID) AND (@sync_force_" +
+                "write = 1 OR ([LastEditDate] <= @sync_last_received_anchor)) SET @sync_row_coun" +
+                "t = @@rowcount";
+            this.DeleteCommand.CommandType = System.Data.CommandType.Text;
+            this.DeleteCommand.Parameters.Add(new SqlParameter("@CategoryID", System.Data.SqlDbType.Int));
+            this.DeleteCommand.Parameters.Add(new SqlParameter("@sync_force_write", System.Data.SqlDbType.Bit));
+            this.DeleteCommand.Parameters.Add(new SqlParameter("@sync_last_received_anchor", System.Data.SqlDbType.DateTime));
+            SqlParameter DeleteCommandParameter1 = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
+            DeleteCommandParameter1.Direction = System.Data.ParameterDirection.Output;
+            this.DeleteCommand.Parameters.Add(DeleteCommandParameter1);
+            this.UpdateCommand = new SqlCommand();
+            this.UpdateCommand.CommandText = "UPDATE dbo.Categories SET [CategoryName] = @CategoryName, [Description] = @Desc" +
+                "ription, [Picture] = @Picture, [LastEditDate] = @LastEditDate, [CreationDate] =" +
+                " @CreationDate WHERE ([CategoryID] = @CategoryID) AND (@sync_force_write = 1 OR" +
+                " ([LastEditDate] <= @sync_last_received_anchor)) SET @sync_row_count = @@rowcoun" +
+                "t";
+            this.UpdateCommand.CommandType = System.Data.CommandType.Text;
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@CategoryName", System.Data.SqlDbType.NVarChar));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@Description", System.Data.SqlDbType.NText));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@Picture", System.Data.SqlDbType.Image));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@LastEditDate", System.Data.SqlDbType.DateTime));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@CreationDate", System.Data.SqlDbType.DateTime));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@CategoryID", System.Data.SqlDbType.Int));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@sync_force_write", System.Data.SqlDbType.Bit));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@sync_last_received_anchor", System.Data.SqlDbType.DateTime));
+            SqlParameter UpdateCommandParameter1 = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
+            UpdateCommandParameter1.Direction = System.Data.ParameterDirection.Output;
+            this.UpdateCommand.Parameters.Add(UpdateCommandParameter1);
+            this.SelectConflictDeletedRowsCommand = new SqlCommand();
+            this.SelectConflictDeletedRowsCommand.CommandText = "SELECT [CategoryID], [DeletionDate] FROM [Categories_Tombstone] WHERE ([Categor" +
+                "yID] = @CategoryID)";
+            this.SelectConflictDeletedRowsCommand.CommandType = System.Data.CommandType.Text;
+            this.SelectConflictDeletedRowsCommand.Parameters.Add(new SqlParameter("@CategoryID", System.Data.SqlDbType.Int));
+            this.SelectConflictUpdatedRowsCommand = new SqlCommand();
+            this.SelectConflictUpdatedRowsCommand.CommandText = "SELECT [CategoryID], [CategoryName], [Description], [Picture], [LastEditDate], [C" +
+                "reationDate] FROM dbo.Categories WHERE ([CategoryID] = @CategoryID)";
+            this.SelectConflictUpdatedRowsCommand.CommandType = System.Data.CommandType.Text;
+            this.SelectConflictUpdatedRowsCommand.Parameters.Add(new SqlParameter("@CategoryID", System.Data.SqlDbType.Int));
+            this.SelectIncrementalInsertsCommand = new SqlCommand();
+            this.SelectIncrementalInsertsCommand.CommandText = "SELECT [CategoryID], [CategoryName], [Description], [Picture], [LastEditDate], [C" +
+                "reationDate] FROM dbo.Categories WHERE ([CreationDate] > @sync_last_received_an" +
+                "chor AND [CreationDate] <= @sync_new_received_anchor)";
+            this.SelectIncrementalInsertsCommand.CommandType = System.Data.CommandType.Text;
+            this.SelectIncrementalInsertsCommand.Parameters.Add(new SqlParameter("@sync_last_received_anchor", System.Data.SqlDbType.DateTime));
+            this.SelectIncrementalInsertsCommand.Parameters.Add(new SqlParameter("@sync_new_received_anchor", System.Data.SqlDbType.DateTime));
+            this.SelectIncrementalDeletesCommand = new SqlCommand();
+            this.SelectIncrementalDeletesCommand.CommandText = "SELECT [CategoryID], [DeletionDate] FROM [Categories_Tombstone] WHERE (@sync_ini" +
+                "tialized = 1 AND [DeletionDate] > @sync_last_received_anchor AND [DeletionDate]" +
+                " <= @sync_new_received_anchor)";
+            this.SelectIncrementalDeletesCommand.CommandType = System.Data.CommandType.Text;
+            this.SelectIncrementalDeletesCommand.Parameters.Add(new SqlParameter("@sync_initialized", System.Data.SqlDbType.Bit));
+            this.SelectIncrementalDeletesCommand.Parameters.Add(new SqlParameter("@sync_last_received_anchor", System.Data.SqlDbType.DateTime));
+            this.SelectIncrementalDeletesCommand.Parameters.Add(new SqlParameter("@sync_new_received_anchor", System.Data.SqlDbType.DateTime));
+            this.SelectIncrementalUpdatesCommand = new SqlCommand();
+            this.SelectIncrementalUpdatesCommand.CommandText = @"SELECT [CategoryID], [CategoryName], [Description], [Picture], [LastEditDate], [CreationDate] FROM dbo.Categories WHERE ([LastEditDate] > @sync_last_received_anchor AND [LastEditDate] <= @sync_new_received_anchor AND [CreationDate] <= @sync_last_received_anchor)";
+            this.SelectIncrementalUpdatesCommand.CommandType = System.Data.CommandType.Text;
+            this.SelectIncrementalUpdatesCommand.Parameters.Add(new SqlParameter("@sync_last_received_anchor", System.Data.SqlDbType.DateTime));
+            this.SelectIncrementalUpdatesCommand.Parameters.Add(new SqlParameter("@sync_new_received_anchor", System.Data.SqlDbType.DateTime));
+        }
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private void InitializeAdapterProperties() {
+            this.TableName = "Categories";
+        }
+    }
+    public class CustomersSyncAdapter : SyncAdapter {
+        public CustomersSyncAdapter() {
+            this.InitializeCommands();
+            this.InitializeAdapterProperties();
+        }
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private void InitializeCommands() {
+            this.InsertCommand = new SqlCommand();
+            this.InsertCommand.CommandText = "INSERT INTO dbo.Customers ([CustomerID], [CompanyName], [ContactName], [Contact" +
+                "Title], [Address], [City], [Region], [PostalCode], [Country], [Phone], [Fax], [" +
+                "LastEditDate], [CreationDate]) VALUES (@CustomerID, @CompanyName, @ContactName," +
+                " @ContactTitle, @Address, @City, @Region, @PostalCode, @Country, @Phone, @Fax," +
+                " @LastEditDate, @CreationDate) SET @sync_row_count = @@rowcount";
+            this.InsertCommand.CommandType = System.Data.CommandType.Text;
+            this.InsertCommand.Parameters.Add(new SqlParameter("@CustomerID", System.Data.SqlDbType.NChar));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@CompanyName", System.Data.SqlDbType.NVarChar));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@ContactName", System.Data.SqlDbType.NVarChar));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@ContactTitle", System.Data.SqlDbType.NVarChar));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@Address", System.Data.SqlDbType.NVarChar));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@City", System.Data.SqlDbType.NVarChar));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@Region", System.Data.SqlDbType.NVarChar));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@PostalCode", System.Data.SqlDbType.NVarChar));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@Country", System.Data.SqlDbType.NVarChar));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@Phone", System.Data.SqlDbType.NVarChar));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@Fax", System.Data.SqlDbType.NVarChar));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@LastEditDate", System.Data.SqlDbType.DateTime));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@CreationDate", System.Data.SqlDbType.DateTime));
+            SqlParameter InsertCommandParameter0 = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
+            InsertCommandParameter0.Direction = System.Data.ParameterDirection.Output;
+            this.InsertCommand.Parameters.Add(InsertCommandParameter0);
+            this.DeleteCommand = new SqlCommand();
+            this.DeleteCommand.CommandText = "DELETE FROM dbo.Customers WHERE ([CustomerID] = @CustomerID) AND (@sync_force_w" +
+                "rite = 1 OR ([LastEditDate] <= @sync_last_received_anchor)) SET @sync_row_count =" +
+                " @@rowcount";
+            this.DeleteCommand.CommandType = System.Data.CommandType.Text;
+            this.DeleteCommand.Parameters.Add(new SqlParameter("@CustomerID", System.Data.SqlDbType.NChar));
+            this.DeleteCommand.Parameters.Add(new SqlParameter("@sync_force_write", System.Data.SqlDbType.Bit));
+            this.DeleteCommand.Parameters.Add(new SqlParameter("@sync_last_received_anchor", System.Data.SqlDbType.DateTime));
+            SqlParameter DeleteCommandParameter0 = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
+            DeleteCommandParameter0.Direction = System.Data.ParameterDirection.Output;
+            this.DeleteCommand.Parameters.Add(DeleteCommandParameter0);
+            this.UpdateCommand = new SqlCommand();
+            this.UpdateCommand.CommandText = "UPDATE dbo.Customers SET [CompanyName] = @CompanyName, [ContactName] = @ContactN" +
+                "ame, [ContactTitle] = @ContactTitle, [Address] = @Address, [City] = @City, [Reg" +
+                "ion] = @Region, [PostalCode] = @PostalCode, [Country] = @Country, [Phone] = @Ph" +
+                "one, [Fax] = @Fax, [LastEditDate] = @LastEditDate, [CreationDate] = @CreationDat" +
+                "e WHERE ([CustomerID] = @CustomerID) AND (@sync_force_write = 1 OR ([LastEditDat" +
+                "e] <= @sync_last_received_anchor)) SET @sync_row_count = @@rowcount";
+            this.UpdateCommand.CommandType = System.Data.CommandType.Text;
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@CompanyName", System.Data.SqlDbType.NVarChar));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@ContactName", System.Data.SqlDbType.NVarChar));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@ContactTitle", System.Data.SqlDbType.NVarChar));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@Address", System.Data.SqlDbType.NVarChar));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@City", System.Data.SqlDbType.NVarChar));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@Region", System.Data.SqlDbType.NVarChar));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@PostalCode", System.Data.SqlDbType.NVarChar));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@Country", System.Data.SqlDbType.NVarChar));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@Phone", System.Data.SqlDbType.NVarChar));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@Fax", System.Data.SqlDbType.NVarChar));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@LastEditDate", System.Data.SqlDbType.DateTime));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@CreationDate", System.Data.SqlDbType.DateTime));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@CustomerID", System.Data.SqlDbType.NChar));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@sync_force_write", System.Data.SqlDbType.Bit));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@sync_last_received_anchor", System.Data.SqlDbType.DateTime));
+            SqlParameter UpdateCommandParameter0 = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
+            UpdateCommandParameter0.Direction = System.Data.ParameterDirection.Output;
+            this.UpdateCommand.Parameters.Add(UpdateCommandParameter0);
+            this.SelectConflictDeletedRowsCommand = new SqlCommand();
+            this.SelectConflictDeletedRowsCommand.CommandText = "SELECT [CustomerID], [DeletionDate] FROM [Customers_Tombstone] WHERE ([Customer" +
+                "ID] = @CustomerID)";
+            this.SelectConflictDeletedRowsCommand.CommandType = System.Data.CommandType.Text;
+            this.SelectConflictDeletedRowsCommand.Parameters.Add(new SqlParameter("@CustomerID", System.Data.SqlDbType.NChar));
+            this.SelectConflictUpdatedRowsCommand = new SqlCommand();
+            this.SelectConflictUpdatedRowsCommand.CommandText = "SELECT [CustomerID], [CompanyName], [ContactName], [ContactTitle], [Address], [C" +
+                "ity], [Region], [PostalCode], [Country], [Phone], [Fax], [LastEditDate], [Creati" +
+                "onDate] FROM dbo.Customers WHERE ([CustomerID] = @CustomerID)";
+            this.SelectConflictUpdatedRowsCommand.CommandType = System.Data.CommandType.Text;
+            this.SelectConflictUpdatedRowsCommand.Parameters.Add(new SqlParameter("@CustomerID", System.Data.SqlDbType.NChar));
+            this.SelectIncrementalInsertsCommand = new SqlCommand();
+            this.SelectIncrementalInsertsCommand.CommandText = "SELECT [CustomerID], [CompanyName], [ContactName], [ContactTitle], [Address], [C" +
+                "ity], [Region], [PostalCode], [Country], [Phone], [Fax], [LastEditDate], [Creati" +
+                "onDate] FROM dbo.Customers WHERE ([CreationDate] > @sync_last_received_anchor AN" +
+                "D [CreationDate] <= @sync_new_received_anchor)";
+            this.SelectIncrementalInsertsCommand.CommandType = System.Data.CommandType.Text;
+            this.SelectIncrementalInsertsCommand.Parameters.Add(new SqlParameter("@sync_last_received_anchor", System.Data.SqlDbType.DateTime));
+            this.SelectIncrementalInsertsCommand.Parameters.Add(new SqlParameter("@sync_new_received_anchor", System.Data.SqlDbType.DateTime));
+            this.SelectIncrementalDeletesCommand = new SqlCommand();
+            this.SelectIncrementalDeletesCommand.CommandText = "SELECT [CustomerID], [DeletionDate] FROM [Customers_Tombstone] WHERE (@sync_init" +
+                "ialized = 1 AND [DeletionDate] > @sync_last_received_anchor AND [DeletionDate] <" +
+                "= @sync_new_received_anchor)";
+            this.SelectIncrementalDeletesCommand.CommandType = System.Data.CommandType.Text;
+            this.SelectIncrementalDeletesCommand.Parameters.Add(new SqlParameter("@sync_initialized", System.Data.SqlDbType.Bit));
+            this.SelectIncrementalDeletesCommand.Parameters.Add(new SqlParameter("@sync_last_received_anchor", System.Data.SqlDbType.DateTime));
+            this.SelectIncrementalDeletesCommand.Parameters.Add(new SqlParameter("@sync_new_received_anchor", System.Data.SqlDbType.DateTime));
+            this.SelectIncrementalUpdatesCommand = new SqlCommand();
+            this.SelectIncrementalUpdatesCommand.CommandText = @"SELECT [CustomerID], [CompanyName], [ContactName], [ContactTitle], [Address], [City], [Region], [PostalCode], [Country], [Phone], [Fax], [LastEditDate], [CreationDate] FROM dbo.Customers WHERE ([LastEditDate] > @sync_last_received_anchor AND [LastEditDate] <= @sync_new_received_anchor AND [CreationDate] <= @sync_last_received_anchor)";
+            this.SelectIncrementalUpdatesCommand.CommandType = System.Data.CommandType.Text;
+            this.SelectIncrementalUpdatesCommand.Parameters.Add(new SqlParameter("@sync_last_received_anchor", System.Data.SqlDbType.DateTime));
+            this.SelectIncrementalUpdatesCommand.Parameters.Add(new SqlParameter("@sync_new_received_anchor", System.Data.SqlDbType.DateTime));
+        }
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private void InitializeAdapterProperties() {
+            this.TableName = "Customers";
+        }
+    }
+}
