@@ -344,4 +344,222 @@ namespace LokalerCache {
             this.TableName = "Customers";
         }
     }
+    public class Order_DetailsSyncAdapter : SyncAdapter {
+        public Order_DetailsSyncAdapter() {
+            this.InitializeCommands();
+            this.InitializeAdapterProperties();
+        }
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private void InitializeCommands() {
+            this.InsertCommand = new SqlCommand();
+            this.InsertCommand.CommandText = "INSERT INTO dbo.[Order Details] ([OrderID], [ProductID], [UnitPrice], [Quantity]" +
+                ", [Discount], [LastEditDate], [CreationDate]) VALUES (@OrderID, @ProductID, @Uni" +
+                "tPrice, @Quantity, @Discount, @LastEditDate, @CreationDate) SET @sync_row_count " +
+                "= @@rowcount";
+            this.InsertCommand.CommandType = System.Data.CommandType.Text;
+            this.InsertCommand.Parameters.Add(new SqlParameter("@OrderID", System.Data.SqlDbType.Int));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@ProductID", System.Data.SqlDbType.Int));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@UnitPrice", System.Data.SqlDbType.Money));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@Quantity", System.Data.SqlDbType.SmallInt));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@Discount", System.Data.SqlDbType.Real));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@LastEditDate", System.Data.SqlDbType.DateTime));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@CreationDate", System.Data.SqlDbType.DateTime));
+            SqlParameter InsertCommandParameter0 = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
+            InsertCommandParameter0.Direction = System.Data.ParameterDirection.Output;
+            this.InsertCommand.Parameters.Add(InsertCommandParameter0);
+            this.DeleteCommand = new SqlCommand();
+            this.DeleteCommand.CommandText = "DELETE FROM dbo.[Order Details] WHERE ([OrderID] = @OrderID AND [ProductID] = @P" +
+                "roductID) AND (@sync_force_write = 1 OR ([LastEditDate] <= @sync_last_received_a" +
+                "nchor)) SET @sync_row_count = @@rowcount";
+            this.DeleteCommand.CommandType = System.Data.CommandType.Text;
+            this.DeleteCommand.Parameters.Add(new SqlParameter("@OrderID", System.Data.SqlDbType.Int));
+            this.DeleteCommand.Parameters.Add(new SqlParameter("@ProductID", System.Data.SqlDbType.Int));
+            this.DeleteCommand.Parameters.Add(new SqlParameter("@sync_force_write", System.Data.SqlDbType.Bit));
+            this.DeleteCommand.Parameters.Add(new SqlParameter("@sync_last_received_anchor", System.Data.SqlDbType.DateTime));
+            SqlParameter DeleteCommandParameter0 = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
+            DeleteCommandParameter0.Direction = System.Data.ParameterDirection.Output;
+            this.DeleteCommand.Parameters.Add(DeleteCommandParameter0);
+            this.UpdateCommand = new SqlCommand();
+            this.UpdateCommand.CommandText = "UPDATE dbo.[Order Details] SET [UnitPrice] = @UnitPrice, [Quantity] = @Quantity," +
+                " [Discount] = @Discount, [LastEditDate] = @LastEditDate, [CreationDate] = @Creat" +
+                "ionDate WHERE ([OrderID] = @OrderID AND [ProductID] = @ProductID) AND (@sync_for" +
+                "ce_write = 1 OR ([LastEditDate] <= @sync_last_received_anchor)) SET @sync_row_co" +
+                "unt = @@rowcount";
+            this.UpdateCommand.CommandType = System.Data.CommandType.Text;
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@UnitPrice", System.Data.SqlDbType.Money));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@Quantity", System.Data.SqlDbType.SmallInt));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@Discount", System.Data.SqlDbType.Real));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@LastEditDate", System.Data.SqlDbType.DateTime));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@CreationDate", System.Data.SqlDbType.DateTime));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@OrderID", System.Data.SqlDbType.Int));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@ProductID", System.Data.SqlDbType.Int));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@sync_force_write", System.Data.SqlDbType.Bit));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@sync_last_received_anchor", System.Data.SqlDbType.DateTime));
+            SqlParameter UpdateCommandParameter0 = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
+            UpdateCommandParameter0.Direction = System.Data.ParameterDirection.Output;
+            this.UpdateCommand.Parameters.Add(UpdateCommandParameter0);
+            this.SelectConflictDeletedRowsCommand = new SqlCommand();
+            this.SelectConflictDeletedRowsCommand.CommandText = "SELECT [OrderID], [ProductID], [DeletionDate] FROM [Order Details_Tombstone] WHE" +
+                "RE ([OrderID] = @OrderID AND [ProductID] = @ProductID)";
+            this.SelectConflictDeletedRowsCommand.CommandType = System.Data.CommandType.Text;
+            this.SelectConflictDeletedRowsCommand.Parameters.Add(new SqlParameter("@OrderID", System.Data.SqlDbType.Int));
+            this.SelectConflictDeletedRowsCommand.Parameters.Add(new SqlParameter("@ProductID", System.Data.SqlDbType.Int));
+            this.SelectConflictUpdatedRowsCommand = new SqlCommand();
+            this.SelectConflictUpdatedRowsCommand.CommandText = "SELECT [OrderID], [ProductID], [UnitPrice], [Quantity], [Discount], [LastEditDat" +
+                "e], [CreationDate] FROM dbo.[Order Details] WHERE ([OrderID] = @OrderID AND [Pro" +
+                "ductID] = @ProductID)";
+            this.SelectConflictUpdatedRowsCommand.CommandType = System.Data.CommandType.Text;
+            this.SelectConflictUpdatedRowsCommand.Parameters.Add(new SqlParameter("@OrderID", System.Data.SqlDbType.Int));
+            this.SelectConflictUpdatedRowsCommand.Parameters.Add(new SqlParameter("@ProductID", System.Data.SqlDbType.Int));
+            this.SelectIncrementalInsertsCommand = new SqlCommand();
+            this.SelectIncrementalInsertsCommand.CommandText = "SELECT [OrderID], [ProductID], [UnitPrice], [Quantity], [Discount], [LastEditDat" +
+                "e], [CreationDate] FROM dbo.[Order Details] WHERE ([CreationDate] > @sync_last_r" +
+                "eceived_anchor AND [CreationDate] <= @sync_new_received_anchor)";
+            this.SelectIncrementalInsertsCommand.CommandType = System.Data.CommandType.Text;
+            this.SelectIncrementalInsertsCommand.Parameters.Add(new SqlParameter("@sync_last_received_anchor", System.Data.SqlDbType.DateTime));
+            this.SelectIncrementalInsertsCommand.Parameters.Add(new SqlParameter("@sync_new_received_anchor", System.Data.SqlDbType.DateTime));
+            this.SelectIncrementalDeletesCommand = new SqlCommand();
+            this.SelectIncrementalDeletesCommand.CommandText = "SELECT [OrderID], [ProductID], [DeletionDate] FROM [Order Details_Tombstone] WHE" +
+                "RE (@sync_initialized = 1 AND [DeletionDate] > @sync_last_received_anchor AND [D" +
+                "eletionDate] <= @sync_new_received_anchor)";
+            this.SelectIncrementalDeletesCommand.CommandType = System.Data.CommandType.Text;
+            this.SelectIncrementalDeletesCommand.Parameters.Add(new SqlParameter("@sync_initialized", System.Data.SqlDbType.Bit));
+            this.SelectIncrementalDeletesCommand.Parameters.Add(new SqlParameter("@sync_last_received_anchor", System.Data.SqlDbType.DateTime));
+            this.SelectIncrementalDeletesCommand.Parameters.Add(new SqlParameter("@sync_new_received_anchor", System.Data.SqlDbType.DateTime));
+            this.SelectIncrementalUpdatesCommand = new SqlCommand();
+            this.SelectIncrementalUpdatesCommand.CommandText = "SELECT [OrderID], [ProductID], [UnitPrice], [Quantity], [Discount], [LastEditDat" +
+                "e], [CreationDate] FROM dbo.[Order Details] WHERE ([LastEditDate] > @sync_last_r" +
+                "eceived_anchor AND [LastEditDate] <= @sync_new_received_anchor AND [CreationDate" +
+                "] <= @sync_last_received_anchor)";
+            this.SelectIncrementalUpdatesCommand.CommandType = System.Data.CommandType.Text;
+            this.SelectIncrementalUpdatesCommand.Parameters.Add(new SqlParameter("@sync_last_received_anchor", System.Data.SqlDbType.DateTime));
+            this.SelectIncrementalUpdatesCommand.Parameters.Add(new SqlParameter("@sync_new_received_anchor", System.Data.SqlDbType.DateTime));
+        }
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private void InitializeAdapterProperties() {
+            this.TableName = "Order Details";
+        }
+    }
+    public class OrdersSyncAdapter : SyncAdapter {
+        public OrdersSyncAdapter() {
+            this.InitializeCommands();
+            this.InitializeAdapterProperties();
+        }
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private void InitializeCommands() {
+            this.InsertCommand = new SqlCommand();
+            this.InsertCommand.CommandText = " SET IDENTITY_INSERT dbo.Orders ON INSERT INTO dbo.Orders ([OrderID], [CustomerI" +
+                "D], [EmployeeID], [OrderDate], [RequiredDate], [ShippedDate], [ShipVia], [Freigh" +
+                "t], [ShipName], [ShipAddress], [ShipCity], [ShipRegion], [ShipPostalCode], [Ship" +
+                "Country], [LastEditDate], [CreationDate]) VALUES (@OrderID, @CustomerID, @Employ" +
+                "eeID, @OrderDate, @RequiredDate, @ShippedDate, @ShipVia, @Freight, @ShipName, @S" +
+                "hipAddress, @ShipCity, @ShipRegion, @ShipPostalCode, @ShipCountry, @LastEditDate" +
+                ", @CreationDate) SET @sync_row_count = @@rowcount SET IDENTITY_INSERT dbo.Orders" +
+                " OFF ";
+            this.InsertCommand.CommandType = System.Data.CommandType.Text;
+            this.InsertCommand.Parameters.Add(new SqlParameter("@OrderID", System.Data.SqlDbType.Int));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@CustomerID", System.Data.SqlDbType.NChar));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@EmployeeID", System.Data.SqlDbType.Int));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@OrderDate", System.Data.SqlDbType.DateTime));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@RequiredDate", System.Data.SqlDbType.DateTime));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@ShippedDate", System.Data.SqlDbType.DateTime));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@ShipVia", System.Data.SqlDbType.Int));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@Freight", System.Data.SqlDbType.Money));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@ShipName", System.Data.SqlDbType.NVarChar));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@ShipAddress", System.Data.SqlDbType.NVarChar));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@ShipCity", System.Data.SqlDbType.NVarChar));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@ShipRegion", System.Data.SqlDbType.NVarChar));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@ShipPostalCode", System.Data.SqlDbType.NVarChar));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@ShipCountry", System.Data.SqlDbType.NVarChar));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@LastEditDate", System.Data.SqlDbType.DateTime));
+            this.InsertCommand.Parameters.Add(new SqlParameter("@CreationDate", System.Data.SqlDbType.DateTime));
+            SqlParameter InsertCommandParameter0 = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
+            InsertCommandParameter0.Direction = System.Data.ParameterDirection.Output;
+            this.InsertCommand.Parameters.Add(InsertCommandParameter0);
+            this.DeleteCommand = new SqlCommand();
+            this.DeleteCommand.CommandText = "DELETE FROM dbo.Orders WHERE ([OrderID] = @OrderID) AND (@sync_force_write = 1 O" +
+                "R ([LastEditDate] <= @sync_last_received_anchor)) SET @sync_row_count = @@rowcou" +
+                "nt";
+            this.DeleteCommand.CommandType = System.Data.CommandType.Text;
+            this.DeleteCommand.Parameters.Add(new SqlParameter("@OrderID", System.Data.SqlDbType.Int));
+            this.DeleteCommand.Parameters.Add(new SqlParameter("@sync_force_write", System.Data.SqlDbType.Bit));
+            this.DeleteCommand.Parameters.Add(new SqlParameter("@sync_last_received_anchor", System.Data.SqlDbType.DateTime));
+            SqlParameter DeleteCommandParameter0 = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
+            DeleteCommandParameter0.Direction = System.Data.ParameterDirection.Output;
+            this.DeleteCommand.Parameters.Add(DeleteCommandParameter0);
+            this.UpdateCommand = new SqlCommand();
+            this.UpdateCommand.CommandText = "UPDATE dbo.Orders SET [CustomerID] = @CustomerID, [EmployeeID] = @EmployeeID, [O" +
+                "rderDate] = @OrderDate, [RequiredDate] = @RequiredDate, [ShippedDate] = @Shipped" +
+                "Date, [ShipVia] = @ShipVia, [Freight] = @Freight, [ShipName] = @ShipName, [ShipA" +
+                "ddress] = @ShipAddress, [ShipCity] = @ShipCity, [ShipRegion] = @ShipRegion, [Shi" +
+                "pPostalCode] = @ShipPostalCode, [ShipCountry] = @ShipCountry, [LastEditDate] = @" +
+                "LastEditDate, [CreationDate] = @CreationDate WHERE ([OrderID] = @OrderID) AND (@" +
+                "sync_force_write = 1 OR ([LastEditDate] <= @sync_last_received_anchor)) SET @syn" +
+                "c_row_count = @@rowcount";
+            this.UpdateCommand.CommandType = System.Data.CommandType.Text;
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@CustomerID", System.Data.SqlDbType.NChar));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@EmployeeID", System.Data.SqlDbType.Int));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@OrderDate", System.Data.SqlDbType.DateTime));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@RequiredDate", System.Data.SqlDbType.DateTime));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@ShippedDate", System.Data.SqlDbType.DateTime));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@ShipVia", System.Data.SqlDbType.Int));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@Freight", System.Data.SqlDbType.Money));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@ShipName", System.Data.SqlDbType.NVarChar));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@ShipAddress", System.Data.SqlDbType.NVarChar));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@ShipCity", System.Data.SqlDbType.NVarChar));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@ShipRegion", System.Data.SqlDbType.NVarChar));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@ShipPostalCode", System.Data.SqlDbType.NVarChar));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@ShipCountry", System.Data.SqlDbType.NVarChar));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@LastEditDate", System.Data.SqlDbType.DateTime));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@CreationDate", System.Data.SqlDbType.DateTime));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@OrderID", System.Data.SqlDbType.Int));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@sync_force_write", System.Data.SqlDbType.Bit));
+            this.UpdateCommand.Parameters.Add(new SqlParameter("@sync_last_received_anchor", System.Data.SqlDbType.DateTime));
+            SqlParameter UpdateCommandParameter0 = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
+            UpdateCommandParameter0.Direction = System.Data.ParameterDirection.Output;
+            this.UpdateCommand.Parameters.Add(UpdateCommandParameter0);
+            this.SelectConflictDeletedRowsCommand = new SqlCommand();
+            this.SelectConflictDeletedRowsCommand.CommandText = "SELECT [OrderID], [DeletionDate] FROM [Orders_Tombstone] WHERE ([OrderID] = @Ord" +
+                "erID)";
+            this.SelectConflictDeletedRowsCommand.CommandType = System.Data.CommandType.Text;
+            this.SelectConflictDeletedRowsCommand.Parameters.Add(new SqlParameter("@OrderID", System.Data.SqlDbType.Int));
+            this.SelectConflictUpdatedRowsCommand = new SqlCommand();
+            this.SelectConflictUpdatedRowsCommand.CommandText = "SELECT [OrderID], [CustomerID], [EmployeeID], [OrderDate], [RequiredDate], [Ship" +
+                "pedDate], [ShipVia], [Freight], [ShipName], [ShipAddress], [ShipCity], [ShipRegi" +
+                "on], [ShipPostalCode], [ShipCountry], [LastEditDate], [CreationDate] FROM dbo.Or" +
+                "ders WHERE ([OrderID] = @OrderID)";
+            this.SelectConflictUpdatedRowsCommand.CommandType = System.Data.CommandType.Text;
+            this.SelectConflictUpdatedRowsCommand.Parameters.Add(new SqlParameter("@OrderID", System.Data.SqlDbType.Int));
+            this.SelectIncrementalInsertsCommand = new SqlCommand();
+            this.SelectIncrementalInsertsCommand.CommandText = "SELECT [OrderID], [CustomerID], [EmployeeID], [OrderDate], [RequiredDate], [Ship" +
+                "pedDate], [ShipVia], [Freight], [ShipName], [ShipAddress], [ShipCity], [ShipRegi" +
+                "on], [ShipPostalCode], [ShipCountry], [LastEditDate], [CreationDate] FROM dbo.Or" +
+                "ders WHERE ([CreationDate] > @sync_last_received_anchor AND [CreationDate] <= @s" +
+                "ync_new_received_anchor)";
+            this.SelectIncrementalInsertsCommand.CommandType = System.Data.CommandType.Text;
+            this.SelectIncrementalInsertsCommand.Parameters.Add(new SqlParameter("@sync_last_received_anchor", System.Data.SqlDbType.DateTime));
+            this.SelectIncrementalInsertsCommand.Parameters.Add(new SqlParameter("@sync_new_received_anchor", System.Data.SqlDbType.DateTime));
+            this.SelectIncrementalDeletesCommand = new SqlCommand();
+            this.SelectIncrementalDeletesCommand.CommandText = "SELECT [OrderID], [DeletionDate] FROM [Orders_Tombstone] WHERE (@sync_initialize" +
+                "d = 1 AND [DeletionDate] > @sync_last_received_anchor AND [DeletionDate] <= @syn" +
+                "c_new_received_anchor)";
+            this.SelectIncrementalDeletesCommand.CommandType = System.Data.CommandType.Text;
+            this.SelectIncrementalDeletesCommand.Parameters.Add(new SqlParameter("@sync_initialized", System.Data.SqlDbType.Bit));
+            this.SelectIncrementalDeletesCommand.Parameters.Add(new SqlParameter("@sync_last_received_anchor", System.Data.SqlDbType.DateTime));
+            this.SelectIncrementalDeletesCommand.Parameters.Add(new SqlParameter("@sync_new_received_anchor", System.Data.SqlDbType.DateTime));
+            this.SelectIncrementalUpdatesCommand = new SqlCommand();
+            this.SelectIncrementalUpdatesCommand.CommandText = "SELECT [OrderID], [CustomerID], [EmployeeID], [OrderDate], [RequiredDate], [Ship" +
+                "pedDate], [ShipVia], [Freight], [ShipName], [ShipAddress], [ShipCity], [ShipRegi" +
+                "on], [ShipPostalCode], [ShipCountry], [LastEditDate], [CreationDate] FROM dbo.Or" +
+                "ders WHERE ([LastEditDate] > @sync_last_received_anchor AND [LastEditDate] <= @s" +
+                "ync_new_received_anchor AND [CreationDate] <= @sync_last_received_anchor)";
+            this.SelectIncrementalUpdatesCommand.CommandType = System.Data.CommandType.Text;
+            this.SelectIncrementalUpdatesCommand.Parameters.Add(new SqlParameter("@sync_last_received_anchor", System.Data.SqlDbType.DateTime));
+            this.SelectIncrementalUpdatesCommand.Parameters.Add(new SqlParameter("@sync_new_received_anchor", System.Data.SqlDbType.DateTime));
+        }
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private void InitializeAdapterProperties() {
+            this.TableName = "Orders";
+        }
+    }
 }
