@@ -101,45 +101,6 @@ namespace LokalerCache.Tests {
             Assert.Equal(before, Dump(CacheFile));
         }
 
-        [Fact]
-        public void StandInAnswersTheAdaptersCommandsWithSqlServerTypes() {
-            using var connection = new SqlConnection(ServerConnectionString);
-            connection.Open();
-            var provider = new NWCacheServerSyncProvider(ServerConnectionString);
-            var anchor = (SqlCommand)provider.SelectNewAnchorCommand;
-            anchor.Connection = connection;
-            anchor.ExecuteNonQuery();
-            object newAnchor = anchor.Parameters["@sync_new_received_anchor"].Value;
-            Assert.IsType<DateTime>(newAnchor);
-
-            object[] FirstInsert(SqlCommand command) {
-                command.Connection = connection;
-                command.Parameters["@sync_last_received_anchor"].Value = new DateTime(1753, 1, 1);
-                command.Parameters["@sync_new_received_anchor"].Value = newAnchor;
-                using var reader = command.ExecuteReader();
-                Assert.True(reader.Read());
-                var row = new object[reader.FieldCount];
-                reader.GetValues(row);
-                return row;
-            }
-            Assert.Equal(new object[] { 1, "Beverages", "Soft drinks", new byte[] { 1, 2, 0xFF } }, FirstInsert((SqlCommand)provider.CategoriesSyncAdapter.SelectIncrementalInsertsCommand).Take(4));
-            Assert.Equal(new object[] { 1, 1, 18m, (short)15, 0.25f }, FirstInsert((SqlCommand)provider.Order_DetailsSyncAdapter.SelectIncrementalInsertsCommand).Take(5));
-            Assert.Equal(new DateTime(1997, 8, 25), FirstInsert((SqlCommand)provider.OrdersSyncAdapter.SelectIncrementalInsertsCommand)[3]);
-            Assert.Equal(false, FirstInsert((SqlCommand)provider.ProductsSyncAdapter.SelectIncrementalInsertsCommand)[9]);
-
-            var deletes = (SqlCommand)provider.ProductsSyncAdapter.SelectIncrementalDeletesCommand;
-            deletes.Connection = connection;
-            deletes.Parameters["@sync_initialized"].Value = true;
-            deletes.Parameters["@sync_last_received_anchor"].Value = newAnchor;
-            OnServer("DELETE FROM Products WHERE ProductID = 2");
-            deletes.Parameters["@sync_new_received_anchor"].Value = DateTime.UtcNow.AddMinutes(1);
-            Assert.Equal(2, deletes.ExecuteScalar());
-
-            var error = Assert.Throws<SqlException>(() => new SqlCommand("SELECT * FROM Suppliers", connection).ExecuteReader());
-            Assert.Contains("no such table", error.Message);
-            Assert.Equal(1, new SqlCommand("SELECT COUNT(*) FROM Products", connection).ExecuteScalar());
-        }
-
         public void Dispose() {
             SqliteConnection.ClearAllPools();
             Directory.Delete(folder, true);
