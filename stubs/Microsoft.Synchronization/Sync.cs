@@ -103,13 +103,13 @@ namespace Microsoft.Synchronization {
             }
             using IDataReader reader = command.ExecuteReader();
             var columns = Enumerable.Range(0, reader.FieldCount);
-            var result = (columns.Select(reader.GetName).ToArray(), columns.Select(reader.GetDataTypeName).ToArray(), new List<object[]>());
+            var rows = new List<object[]>();
             while (reader.Read()) {
                 var row = new object[reader.FieldCount];
                 reader.GetValues(row);
-                result.Item3.Add(row);
+                rows.Add(row);
             }
-            return result;
+            return (columns.Select(reader.GetName).ToArray(), columns.Select(reader.GetDataTypeName).ToArray(), rows);
         }
 
         static SqliteCommand Command(SqliteConnection connection, SqliteTransaction transaction, string sql, params object[] values) {
