@@ -582,7 +582,7 @@ namespace LokalerCache {
             // 
             // InsertCommand
             // 
-            this.InsertCommand = ((global::System.Data.IDbCommand)(new global::System.Data.SqlClient.SqlCommand()));
+            this.InsertCommand = new global::System.Data.SqlClient.SqlCommand();
             this.InsertCommand.CommandText = " SET IDENTITY_INSERT dbo.Products ON INSERT INTO dbo.Products ([ProductID], [Pr" +
                 "oductName], [SupplierID], [CategoryID], [QuantityPerUnit], [UnitPrice], [UnitsIn" +
                 "Stock], [UnitsOnOrder], [ReorderLevel], [Discontinued], [LastEditDate], [Creatio" +
@@ -609,7 +609,7 @@ namespace LokalerCache {
             // 
             // DeleteCommand
             // 
-            this.DeleteCommand = ((global::System.Data.IDbCommand)(new global::System.Data.SqlClient.SqlCommand()));
+            this.DeleteCommand = new global::System.Data.SqlClient.SqlCommand();
             this.DeleteCommand.CommandText = "DELETE FROM dbo.Products WHERE ([ProductID] = @ProductID) AND (@sync_force_write" +
                 " = 1 OR ([LastEditDate] <= @sync_last_received_anchor)) SET @sync_row_count = @@" +
                 "rowcount";
@@ -623,7 +623,7 @@ namespace LokalerCache {
             // 
             // UpdateCommand
             // 
-            this.UpdateCommand = ((global::System.Data.IDbCommand)(new global::System.Data.SqlClient.SqlCommand()));
+            this.UpdateCommand = new global::System.Data.SqlClient.SqlCommand();
             this.UpdateCommand.CommandText = "UPDATE dbo.Products SET [ProductName] = @ProductName, [SupplierID] = @SupplierID" +
                 ", [CategoryID] = @CategoryID, [QuantityPerUnit] = @QuantityPerUnit, [UnitPrice] " +
                 "= @UnitPrice, [UnitsInStock] = @UnitsInStock, [UnitsOnOrder] = @UnitsOnOrder, [Re" +
@@ -652,7 +652,7 @@ namespace LokalerCache {
             // 
             // SelectConflictDeletedRowsCommand
             // 
-            this.SelectConflictDeletedRowsCommand = ((global::System.Data.IDbCommand)(new global::System.Data.SqlClient.SqlCommand()));
+            this.SelectConflictDeletedRowsCommand = new global::System.Data.SqlClient.SqlCommand();
             this.SelectConflictDeletedRowsCommand.CommandText = "SELECT [ProductID], [DeletionDate] FROM [Products_Tombstone] WHERE ([ProductID] =" +
                 " @ProductID)";
             this.SelectConflictDeletedRowsCommand.CommandType = global::System.Data.CommandType.Text;
@@ -660,7 +660,7 @@ namespace LokalerCache {
             // 
             // SelectConflictUpdatedRowsCommand
             // 
-            this.SelectConflictUpdatedRowsCommand = ((global::System.Data.IDbCommand)(new global::System.Data.SqlClient.SqlCommand()));
+            this.SelectConflictUpdatedRowsCommand = new global::System.Data.SqlClient.SqlCommand();
             this.SelectConflictUpdatedRowsCommand.CommandText = "SELECT [ProductID], [ProductName], [SupplierID], [CategoryID], [QuantityPerUnit]," +
                 " [UnitPrice], [UnitsInStock], [UnitsOnOrder], [ReorderLevel], [Discontinued], [L" +
                 "astEditDate], [CreationDate] FROM dbo.Products WHERE ([ProductID] = @ProductID)";
@@ -669,7 +669,7 @@ namespace LokalerCache {
             // 
             // SelectIncrementalInsertsCommand
             // 
-            this.SelectIncrementalInsertsCommand = ((global::System.Data.IDbCommand)(new global::System.Data.SqlClient.SqlCommand()));
+            this.SelectIncrementalInsertsCommand = new global::System.Data.SqlClient.SqlCommand();
             this.SelectIncrementalInsertsCommand.CommandText = "SELECT [ProductID], [ProductName], [SupplierID], [CategoryID], [QuantityPerUnit]," +
                 " [UnitPrice], [UnitsInStock], [UnitsOnOrder], [ReorderLevel], [Discontinued], [L" +
                 "astEditDate], [CreationDate] FROM dbo.Products WHERE ([CreationDate] > @sync_las" +
@@ -680,7 +680,7 @@ namespace LokalerCache {
             // 
             // SelectIncrementalDeletesCommand
             // 
-            this.SelectIncrementalDeletesCommand = ((global::System.Data.IDbCommand)(new global::System.Data.SqlClient.SqlCommand()));
+            this.SelectIncrementalDeletesCommand = new global::System.Data.SqlClient.SqlCommand();
             this.SelectIncrementalDeletesCommand.CommandText = "SELECT [ProductID], [DeletionDate] FROM [Products_Tombstone] WHERE (@sync_initial" +
                 "ized = 1 AND [DeletionDate] > @sync_last_received_anchor AND [DeletionDate] <= @s" +
                 "ync_new_received_anchor)";
@@ -691,7 +691,7 @@ namespace LokalerCache {
             // 
             // SelectIncrementalUpdatesCommand
             // 
-            this.SelectIncrementalUpdatesCommand = ((global::System.Data.IDbCommand)(new global::System.Data.SqlClient.SqlCommand()));
+            this.SelectIncrementalUpdatesCommand = new global::System.Data.SqlClient.SqlCommand();
             this.SelectIncrementalUpdatesCommand.CommandText = "SELECT [ProductID], [ProductName], [SupplierID], [CategoryID], [QuantityPerUnit]," +
                 " [UnitPrice], [UnitsInStock], [UnitsOnOrder], [ReorderLevel], [Discontinued], [L" +
                 "astEditDate], [CreationDate] FROM dbo.Products WHERE ([LastEditDate] > @sync_las" +
@@ -730,8 +730,7 @@ namespace LokalerCache {
         ///Constructor for NWCacheServerSyncProvider.
         ///</summary>
         public NWCacheServerSyncProvider() {
-            string strConn = global::LokalerCache.Properties.Settings.Default.ServerNorthwindConnectionString;
-            this.InitializeConnection(strConn);
+            this.InitializeConnection(global::LokalerCache.Properties.Settings.Default.ServerNorthwindConnectionString);
             this.InitializeSyncAdapters();
             this.InitializeNewAnchorCommand();
         }
@@ -816,7 +815,7 @@ namespace LokalerCache {
         /// <param name="connectionString">the connection string to use for initialization.</param>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void InitializeConnection(string connectionString) {
-            this.Connection = ((global::System.Data.IDbConnection)(new global::System.Data.SqlClient.SqlConnection(connectionString)));
+            this.Connection = new global::System.Data.SqlClient.SqlConnection(connectionString);
         }
         
         /// <summary>
@@ -859,7 +858,7 @@ namespace LokalerCache {
             // 
             // SelectNewAnchorCommand
             // 
-            this.SelectNewAnchorCommand = ((global::System.Data.IDbCommand)(new global::System.Data.SqlClient.SqlCommand()));
+            this.SelectNewAnchorCommand = new global::System.Data.SqlClient.SqlCommand();
             this.SelectNewAnchorCommand.CommandText = "Select @sync_new_received_anchor = GETUTCDATE()";
             this.SelectNewAnchorCommand.CommandType = global::System.Data.CommandType.Text;
             global::System.Data.SqlClient.SqlParameter param14 = new global::System.Data.SqlClient.SqlParameter("@sync_new_received_anchor", global::System.Data.SqlDbType.DateTime);
