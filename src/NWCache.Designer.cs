@@ -171,9 +171,9 @@ namespace LokalerCache {
             this.InsertCommand.Parameters.Add(new SqlParameter("@Picture", System.Data.SqlDbType.Image));
             this.InsertCommand.Parameters.Add(new SqlParameter("@LastEditDate", System.Data.SqlDbType.DateTime));
             this.InsertCommand.Parameters.Add(new SqlParameter("@CreationDate", System.Data.SqlDbType.DateTime));
-            SqlParameter InsertCommandParameter1 = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
-            InsertCommandParameter1.Direction = System.Data.ParameterDirection.Output;
-            this.InsertCommand.Parameters.Add(InsertCommandParameter1);
+            SqlParameter insertRowCountParameter = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
+            insertRowCountParameter.Direction = System.Data.ParameterDirection.Output;
+            this.InsertCommand.Parameters.Add(insertRowCountParameter);
             this.DeleteCommand = new SqlCommand();
             this.DeleteCommand.CommandText = "DELETE FROM dbo.Categories WHERE ([CategoryID] = @CategoryID) AND (@sync_force_" +
                 "write = 1 OR ([LastEditDate] <= @sync_last_received_anchor)) SET @sync_row_coun" +
@@ -182,9 +182,9 @@ namespace LokalerCache {
             this.DeleteCommand.Parameters.Add(new SqlParameter("@CategoryID", System.Data.SqlDbType.Int));
             this.DeleteCommand.Parameters.Add(new SqlParameter("@sync_force_write", System.Data.SqlDbType.Bit));
             this.DeleteCommand.Parameters.Add(new SqlParameter("@sync_last_received_anchor", System.Data.SqlDbType.DateTime));
-            SqlParameter DeleteCommandParameter1 = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
-            DeleteCommandParameter1.Direction = System.Data.ParameterDirection.Output;
-            this.DeleteCommand.Parameters.Add(DeleteCommandParameter1);
+            SqlParameter deleteRowCountParameter = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
+            deleteRowCountParameter.Direction = System.Data.ParameterDirection.Output;
+            this.DeleteCommand.Parameters.Add(deleteRowCountParameter);
             this.UpdateCommand = new SqlCommand();
             this.UpdateCommand.CommandText = "UPDATE dbo.Categories SET [CategoryName] = @CategoryName, [Description] = @Desc" +
                 "ription, [Picture] = @Picture, [LastEditDate] = @LastEditDate, [CreationDate] =" +
@@ -200,9 +200,9 @@ namespace LokalerCache {
             this.UpdateCommand.Parameters.Add(new SqlParameter("@CategoryID", System.Data.SqlDbType.Int));
             this.UpdateCommand.Parameters.Add(new SqlParameter("@sync_force_write", System.Data.SqlDbType.Bit));
             this.UpdateCommand.Parameters.Add(new SqlParameter("@sync_last_received_anchor", System.Data.SqlDbType.DateTime));
-            SqlParameter UpdateCommandParameter1 = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
-            UpdateCommandParameter1.Direction = System.Data.ParameterDirection.Output;
-            this.UpdateCommand.Parameters.Add(UpdateCommandParameter1);
+            SqlParameter updateRowCountParameter = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
+            updateRowCountParameter.Direction = System.Data.ParameterDirection.Output;
+            this.UpdateCommand.Parameters.Add(updateRowCountParameter);
             this.SelectConflictDeletedRowsCommand = new SqlCommand();
             this.SelectConflictDeletedRowsCommand.CommandText = "SELECT [CategoryID], [DeletionDate] FROM [Categories_Tombstone] WHERE ([Categor" +
                 "yID] = @CategoryID)";
@@ -266,9 +266,9 @@ namespace LokalerCache {
             this.InsertCommand.Parameters.Add(new SqlParameter("@Fax", System.Data.SqlDbType.NVarChar));
             this.InsertCommand.Parameters.Add(new SqlParameter("@LastEditDate", System.Data.SqlDbType.DateTime));
             this.InsertCommand.Parameters.Add(new SqlParameter("@CreationDate", System.Data.SqlDbType.DateTime));
-            SqlParameter InsertCommandParameter0 = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
-            InsertCommandParameter0.Direction = System.Data.ParameterDirection.Output;
-            this.InsertCommand.Parameters.Add(InsertCommandParameter0);
+            SqlParameter insertRowCountParameter = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
+            insertRowCountParameter.Direction = System.Data.ParameterDirection.Output;
+            this.InsertCommand.Parameters.Add(insertRowCountParameter);
             this.DeleteCommand = new SqlCommand();
             this.DeleteCommand.CommandText = "DELETE FROM dbo.Customers WHERE ([CustomerID] = @CustomerID) AND (@sync_force_w" +
                 "rite = 1 OR ([LastEditDate] <= @sync_last_received_anchor)) SET @sync_row_count =" +
@@ -277,9 +277,9 @@ namespace LokalerCache {
             this.DeleteCommand.Parameters.Add(new SqlParameter("@CustomerID", System.Data.SqlDbType.NChar));
             this.DeleteCommand.Parameters.Add(new SqlParameter("@sync_force_write", System.Data.SqlDbType.Bit));
             this.DeleteCommand.Parameters.Add(new SqlParameter("@sync_last_received_anchor", System.Data.SqlDbType.DateTime));
-            SqlParameter DeleteCommandParameter0 = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
-            DeleteCommandParameter0.Direction = System.Data.ParameterDirection.Output;
-            this.DeleteCommand.Parameters.Add(DeleteCommandParameter0);
+            SqlParameter deleteRowCountParameter = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
+            deleteRowCountParameter.Direction = System.Data.ParameterDirection.Output;
+            this.DeleteCommand.Parameters.Add(deleteRowCountParameter);
             this.UpdateCommand = new SqlCommand();
             this.UpdateCommand.CommandText = "UPDATE dbo.Customers SET [CompanyName] = @CompanyName, [ContactName] = @ContactN" +
                 "ame, [ContactTitle] = @ContactTitle, [Address] = @Address, [City] = @City, [Reg" +
@@ -303,9 +303,9 @@ namespace LokalerCache {
             this.UpdateCommand.Parameters.Add(new SqlParameter("@CustomerID", System.Data.SqlDbType.NChar));
             this.UpdateCommand.Parameters.Add(new SqlParameter("@sync_force_write", System.Data.SqlDbType.Bit));
             this.UpdateCommand.Parameters.Add(new SqlParameter("@sync_last_received_anchor", System.Data.SqlDbType.DateTime));
-            SqlParameter UpdateCommandParameter0 = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
-            UpdateCommandParameter0.Direction = System.Data.ParameterDirection.Output;
-            this.UpdateCommand.Parameters.Add(UpdateCommandParameter0);
+            SqlParameter updateRowCountParameter = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
+            updateRowCountParameter.Direction = System.Data.ParameterDirection.Output;
+            this.UpdateCommand.Parameters.Add(updateRowCountParameter);
             this.SelectConflictDeletedRowsCommand = new SqlCommand();
             this.SelectConflictDeletedRowsCommand.CommandText = "SELECT [CustomerID], [DeletionDate] FROM [Customers_Tombstone] WHERE ([Customer" +
                 "ID] = @CustomerID)";
@@ -364,9 +364,9 @@ namespace LokalerCache {
             this.InsertCommand.Parameters.Add(new SqlParameter("@Discount", System.Data.SqlDbType.Real));
             this.InsertCommand.Parameters.Add(new SqlParameter("@LastEditDate", System.Data.SqlDbType.DateTime));
             this.InsertCommand.Parameters.Add(new SqlParameter("@CreationDate", System.Data.SqlDbType.DateTime));
-            SqlParameter InsertCommandParameter0 = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
-            InsertCommandParameter0.Direction = System.Data.ParameterDirection.Output;
-            this.InsertCommand.Parameters.Add(InsertCommandParameter0);
+            SqlParameter insertRowCountParameter = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
+            insertRowCountParameter.Direction = System.Data.ParameterDirection.Output;
+            this.InsertCommand.Parameters.Add(insertRowCountParameter);
             this.DeleteCommand = new SqlCommand();
             this.DeleteCommand.CommandText = "DELETE FROM dbo.[Order Details] WHERE ([OrderID] = @OrderID AND [ProductID] = @P" +
                 "roductID) AND (@sync_force_write = 1 OR ([LastEditDate] <= @sync_last_received_a" +
@@ -376,9 +376,9 @@ namespace LokalerCache {
             this.DeleteCommand.Parameters.Add(new SqlParameter("@ProductID", System.Data.SqlDbType.Int));
             this.DeleteCommand.Parameters.Add(new SqlParameter("@sync_force_write", System.Data.SqlDbType.Bit));
             this.DeleteCommand.Parameters.Add(new SqlParameter("@sync_last_received_anchor", System.Data.SqlDbType.DateTime));
-            SqlParameter DeleteCommandParameter0 = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
-            DeleteCommandParameter0.Direction = System.Data.ParameterDirection.Output;
-            this.DeleteCommand.Parameters.Add(DeleteCommandParameter0);
+            SqlParameter deleteRowCountParameter = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
+            deleteRowCountParameter.Direction = System.Data.ParameterDirection.Output;
+            this.DeleteCommand.Parameters.Add(deleteRowCountParameter);
             this.UpdateCommand = new SqlCommand();
             this.UpdateCommand.CommandText = "UPDATE dbo.[Order Details] SET [UnitPrice] = @UnitPrice, [Quantity] = @Quantity," +
                 " [Discount] = @Discount, [LastEditDate] = @LastEditDate, [CreationDate] = @Creat" +
@@ -395,9 +395,9 @@ namespace LokalerCache {
             this.UpdateCommand.Parameters.Add(new SqlParameter("@ProductID", System.Data.SqlDbType.Int));
             this.UpdateCommand.Parameters.Add(new SqlParameter("@sync_force_write", System.Data.SqlDbType.Bit));
             this.UpdateCommand.Parameters.Add(new SqlParameter("@sync_last_received_anchor", System.Data.SqlDbType.DateTime));
-            SqlParameter UpdateCommandParameter0 = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
-            UpdateCommandParameter0.Direction = System.Data.ParameterDirection.Output;
-            this.UpdateCommand.Parameters.Add(UpdateCommandParameter0);
+            SqlParameter updateRowCountParameter = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
+            updateRowCountParameter.Direction = System.Data.ParameterDirection.Output;
+            this.UpdateCommand.Parameters.Add(updateRowCountParameter);
             this.SelectConflictDeletedRowsCommand = new SqlCommand();
             this.SelectConflictDeletedRowsCommand.CommandText = "SELECT [OrderID], [ProductID], [DeletionDate] FROM [Order Details_Tombstone] WHE" +
                 "RE ([OrderID] = @OrderID AND [ProductID] = @ProductID)";
@@ -473,9 +473,9 @@ namespace LokalerCache {
             this.InsertCommand.Parameters.Add(new SqlParameter("@ShipCountry", System.Data.SqlDbType.NVarChar));
             this.InsertCommand.Parameters.Add(new SqlParameter("@LastEditDate", System.Data.SqlDbType.DateTime));
             this.InsertCommand.Parameters.Add(new SqlParameter("@CreationDate", System.Data.SqlDbType.DateTime));
-            SqlParameter InsertCommandParameter0 = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
-            InsertCommandParameter0.Direction = System.Data.ParameterDirection.Output;
-            this.InsertCommand.Parameters.Add(InsertCommandParameter0);
+            SqlParameter insertRowCountParameter = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
+            insertRowCountParameter.Direction = System.Data.ParameterDirection.Output;
+            this.InsertCommand.Parameters.Add(insertRowCountParameter);
             this.DeleteCommand = new SqlCommand();
             this.DeleteCommand.CommandText = "DELETE FROM dbo.Orders WHERE ([OrderID] = @OrderID) AND (@sync_force_write = 1 O" +
                 "R ([LastEditDate] <= @sync_last_received_anchor)) SET @sync_row_count = @@rowcou" +
@@ -484,9 +484,9 @@ namespace LokalerCache {
             this.DeleteCommand.Parameters.Add(new SqlParameter("@OrderID", System.Data.SqlDbType.Int));
             this.DeleteCommand.Parameters.Add(new SqlParameter("@sync_force_write", System.Data.SqlDbType.Bit));
             this.DeleteCommand.Parameters.Add(new SqlParameter("@sync_last_received_anchor", System.Data.SqlDbType.DateTime));
-            SqlParameter DeleteCommandParameter0 = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
-            DeleteCommandParameter0.Direction = System.Data.ParameterDirection.Output;
-            this.DeleteCommand.Parameters.Add(DeleteCommandParameter0);
+            SqlParameter deleteRowCountParameter = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
+            deleteRowCountParameter.Direction = System.Data.ParameterDirection.Output;
+            this.DeleteCommand.Parameters.Add(deleteRowCountParameter);
             this.UpdateCommand = new SqlCommand();
             this.UpdateCommand.CommandText = "UPDATE dbo.Orders SET [CustomerID] = @CustomerID, [EmployeeID] = @EmployeeID, [O" +
                 "rderDate] = @OrderDate, [RequiredDate] = @RequiredDate, [ShippedDate] = @Shipped" +
@@ -515,9 +515,9 @@ namespace LokalerCache {
             this.UpdateCommand.Parameters.Add(new SqlParameter("@OrderID", System.Data.SqlDbType.Int));
             this.UpdateCommand.Parameters.Add(new SqlParameter("@sync_force_write", System.Data.SqlDbType.Bit));
             this.UpdateCommand.Parameters.Add(new SqlParameter("@sync_last_received_anchor", System.Data.SqlDbType.DateTime));
-            SqlParameter UpdateCommandParameter0 = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
-            UpdateCommandParameter0.Direction = System.Data.ParameterDirection.Output;
-            this.UpdateCommand.Parameters.Add(UpdateCommandParameter0);
+            SqlParameter updateRowCountParameter = new SqlParameter("@sync_row_count", System.Data.SqlDbType.Int);
+            updateRowCountParameter.Direction = System.Data.ParameterDirection.Output;
+            this.UpdateCommand.Parameters.Add(updateRowCountParameter);
             this.SelectConflictDeletedRowsCommand = new SqlCommand();
             this.SelectConflictDeletedRowsCommand.CommandText = "SELECT [OrderID], [DeletionDate] FROM [Orders_Tombstone] WHERE ([OrderID] = @Ord" +
                 "erID)";
@@ -603,9 +603,9 @@ namespace LokalerCache {
             this.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Discontinued", global::System.Data.SqlDbType.Bit));
             this.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LastEditDate", global::System.Data.SqlDbType.DateTime));
             this.InsertCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CreationDate", global::System.Data.SqlDbType.DateTime));
-            global::System.Data.SqlClient.SqlParameter param10 = new global::System.Data.SqlClient.SqlParameter("@sync_row_count", global::System.Data.SqlDbType.Int);
-            param10.Direction = global::System.Data.ParameterDirection.Output;
-            this.InsertCommand.Parameters.Add(param10);
+            global::System.Data.SqlClient.SqlParameter insertRowCountParameter = new global::System.Data.SqlClient.SqlParameter("@sync_row_count", global::System.Data.SqlDbType.Int);
+            insertRowCountParameter.Direction = global::System.Data.ParameterDirection.Output;
+            this.InsertCommand.Parameters.Add(insertRowCountParameter);
             // 
             // DeleteCommand
             // 
@@ -617,9 +617,9 @@ namespace LokalerCache {
             this.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ProductID", global::System.Data.SqlDbType.Int));
             this.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@sync_force_write", global::System.Data.SqlDbType.Bit));
             this.DeleteCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@sync_last_received_anchor", global::System.Data.SqlDbType.DateTime));
-            global::System.Data.SqlClient.SqlParameter param11 = new global::System.Data.SqlClient.SqlParameter("@sync_row_count", global::System.Data.SqlDbType.Int);
-            param11.Direction = global::System.Data.ParameterDirection.Output;
-            this.DeleteCommand.Parameters.Add(param11);
+            global::System.Data.SqlClient.SqlParameter deleteRowCountParameter = new global::System.Data.SqlClient.SqlParameter("@sync_row_count", global::System.Data.SqlDbType.Int);
+            deleteRowCountParameter.Direction = global::System.Data.ParameterDirection.Output;
+            this.DeleteCommand.Parameters.Add(deleteRowCountParameter);
             // 
             // UpdateCommand
             // 
@@ -646,9 +646,9 @@ namespace LokalerCache {
             this.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@ProductID", global::System.Data.SqlDbType.Int));
             this.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@sync_force_write", global::System.Data.SqlDbType.Bit));
             this.UpdateCommand.Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@sync_last_received_anchor", global::System.Data.SqlDbType.DateTime));
-            global::System.Data.SqlClient.SqlParameter param12 = new global::System.Data.SqlClient.SqlParameter("@sync_row_count", global::System.Data.SqlDbType.Int);
-            param12.Direction = global::System.Data.ParameterDirection.Output;
-            this.UpdateCommand.Parameters.Add(param12);
+            global::System.Data.SqlClient.SqlParameter updateRowCountParameter = new global::System.Data.SqlClient.SqlParameter("@sync_row_count", global::System.Data.SqlDbType.Int);
+            updateRowCountParameter.Direction = global::System.Data.ParameterDirection.Output;
+            this.UpdateCommand.Parameters.Add(updateRowCountParameter);
             // 
             // SelectConflictDeletedRowsCommand
             // 
@@ -861,9 +861,9 @@ namespace LokalerCache {
             this.SelectNewAnchorCommand = new global::System.Data.SqlClient.SqlCommand();
             this.SelectNewAnchorCommand.CommandText = "Select @sync_new_received_anchor = GETUTCDATE()";
             this.SelectNewAnchorCommand.CommandType = global::System.Data.CommandType.Text;
-            global::System.Data.SqlClient.SqlParameter param14 = new global::System.Data.SqlClient.SqlParameter("@sync_new_received_anchor", global::System.Data.SqlDbType.DateTime);
-            param14.Direction = global::System.Data.ParameterDirection.Output;
-            this.SelectNewAnchorCommand.Parameters.Add(param14);
+            global::System.Data.SqlClient.SqlParameter newAnchorParameter = new global::System.Data.SqlClient.SqlParameter("@sync_new_received_anchor", global::System.Data.SqlDbType.DateTime);
+            newAnchorParameter.Direction = global::System.Data.ParameterDirection.Output;
+            this.SelectNewAnchorCommand.Parameters.Add(newAnchorParameter);
         }
     }
 }
